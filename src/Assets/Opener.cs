@@ -139,7 +139,7 @@ public class Opener : MonoBehaviour
 				money.siewnikilosc++;
 				otrzymanyajtem.GetComponent<Image>().sprite = siewnik;
 				otrzymanyajtem2.GetComponent<Image>().sprite = siewnik;
-				PlayerPrefs.SetInt("siewnikiloscc", money.siewnikilosc);
+				PlayerPrefs.SetInt("siewnikilosc", money.siewnikilosc);
 				siewnikilosc.text = string.Concat("ilość:", money.siewnikilosc);
 			}
 			if (skrzynia2item > 500 && skrzynia2item <= 700)
