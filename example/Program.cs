@@ -81,12 +81,17 @@ public class Scene
 	// A click on the button bound to a public method of a script, then one frame.
 	public bool Click(string method)
 	{
-		var script = scripts.FirstOrDefault(s => s.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.DeclaredOnly) != null);
-		if (script == null)
-			return false;
-		script.GetType().GetMethod(method).Invoke(script, null);
-		Frame();
-		return true;
+		foreach (var script in scripts)
+		{
+			var click = script.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.DeclaredOnly);
+			if (click != null)
+			{
+				click.Invoke(script, null);
+				Frame();
+				return true;
+			}
+		}
+		return false;
 	}
 
 	static string State(Component thing)
