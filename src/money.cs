@@ -438,7 +438,7 @@ public static int bronyilosc;
 			hajs -= gleboszcena;
 			gleboszilosc++;
 			kasazaclick += 2560;
-			gleboszcena = gleboszilosc*17714700*2;
+			gleboszcena = gleboszilosc*17714700f*2;
 			gleboszilosctxt.text = "ilość:" + gleboszilosc;
 			moneykomis.text = (hajs + "PLN");
 			moneyserwis.text = (hajs + "PLN");
@@ -657,7 +657,7 @@ public static int bronyilosc;
 		gleboszcenatxt.text = "cena:"+longglebosz;
 		}
 		else{
-			gleboszcena = gleboszilosc*17714700*2;
+			gleboszcena = gleboszilosc*17714700f*2;
 			gleboszcenatxt.text = "cena:"+longglebosz;
 			}
 		

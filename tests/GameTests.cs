@@ -85,6 +85,16 @@ public class GameTests
 		Assert.Equal("cena:" + 2 * price, Text(scene, item + "cenatxt"));
 	}
 
+	[Fact]
+	public void TopUpgradePriceStaysAboveMoneyPastSixtyOwned()
+	{
+		PlayerPrefs.SetInt("gleboszilosc", 61);
+		var scene = NewGame(1e9f);
+		scene.Click("Gleboszbtn");
+		Assert.Equal(1e9f, money.hajs);
+		Assert.Equal(61, PlayerPrefs.GetInt("gleboszilosc"));
+	}
+
 	[Theory]
 	[InlineData("c360btn", "c360", 5000, 2, 1)]
 	[InlineData("c385btn", "c385", 15000, 5, 2)]
@@ -159,11 +169,13 @@ public class GameTests
 			Assert.Equal(name == canvas, scene.Get<Canvas>(name).enabled);
 	}
 
-	// Random.InitState(1) makes the case draw 249: a harrow from case 1, a seeder from case 2.
+	// Random.InitState(1) makes the case draw 249, InitState(0) the draw 726.
 	[Theory]
-	[InlineData("Otworzskrzynie1", "Kkbtn", 10000, "brony", "otrzymanyitem", "item1", "otworz")]
-	[InlineData("Otworzskrzynie2", "Kkbtn2", 50000, "siewnik", "otrzymanyajtem", "item2", "otworz2")]
-	public void CaseTakesItsPriceAndGivesTheDrawnItem(string open, string ok, float price, string item, string popupImage, string popup, string openButton)
+	[InlineData("Otworzskrzynie1", "Kkbtn", 10000, 1, "brony", "otrzymanyitem", "item1", "otworz")]
+	[InlineData("Otworzskrzynie1", "Kkbtn", 10000, 0, "rotacyjna", "otrzymanyitem", "item1", "otworz")]
+	[InlineData("Otworzskrzynie2", "Kkbtn2", 50000, 1, "siewnik", "otrzymanyajtem", "item2", "otworz2")]
+	[InlineData("Otworzskrzynie2", "Kkbtn2", 50000, 0, "c385", "otrzymanyajtem", "item2", "otworz2")]
+	public void CaseTakesItsPriceAndGivesTheDrawnItem(string open, string ok, float price, int seed, string item, string popupImage, string popup, string openButton)
 	{
 		var scene = NewGame(price);
 		scene.Click(open);
@@ -171,7 +183,7 @@ public class GameTests
 		Assert.False(scene.Get<Canvas>(popup).enabled);
 
 		money.hajs = price + 100;
-		Random.InitState(1);
+		Random.InitState(seed);
 		scene.Click(open);
 		Assert.Equal(100f, PlayerPrefs.GetFloat("hajs"));
 		Assert.Equal("100PLN", Text(scene, "case2moneytxt"));

@@ -92,7 +92,7 @@ public class Opener : MonoBehaviour
 				PlayerPrefs.SetInt("bronyilosc", money.bronyilosc);
 				bronyilosctxt.text = string.Concat("ilość:", money.bronyilosc);
 			}
-			if (skrzynia1item > 500 && skrzynia1item <= 700)
+			if (skrzynia1item > 500 && skrzynia1item <= 800)
 			{
 				money.rotacyjnailosc++;
 				otrzymanyitem.GetComponent<Image>().sprite = rotacyjna;
@@ -142,7 +142,7 @@ public class Opener : MonoBehaviour
 				PlayerPrefs.SetInt("siewnikilosc", money.siewnikilosc);
 				siewnikilosc.text = string.Concat("ilość:", money.siewnikilosc);
 			}
-			if (skrzynia2item > 500 && skrzynia2item <= 700)
+			if (skrzynia2item > 500 && skrzynia2item <= 800)
 			{
 				money.c385ilosc++;
 				otrzymanyajtem.GetComponent<Image>().sprite = c385;
