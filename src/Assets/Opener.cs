@@ -90,7 +90,7 @@ public class Opener : MonoBehaviour
 				otrzymanyitem.GetComponent<Image>().sprite = brony;
 				otrzymanyitem2.GetComponent<Image>().sprite = brony;
 				PlayerPrefs.SetInt("bronyilosc", money.bronyilosc);
-				bronyilosctxt.text = string.Concat("ilość:", money.bronyilosc);
+				bronyilosctxt.text = "ilość:" + money.bronyilosc;
 			}
 			if (skrzynia1item > 500 && skrzynia1item <= 800)
 			{
@@ -98,7 +98,7 @@ public class Opener : MonoBehaviour
 				otrzymanyitem.GetComponent<Image>().sprite = rotacyjna;
 				otrzymanyitem2.GetComponent<Image>().sprite = rotacyjna;
 				PlayerPrefs.SetInt("rotacyjnailosc", money.rotacyjnailosc);
-				rotacyjnailosctxt.text = string.Concat("ilość:", money.rotacyjnailosc);
+				rotacyjnailosctxt.text = "ilość:" + money.rotacyjnailosc;
 			}
 			if (skrzynia1item > 800 && skrzynia1item <= 900)
 			{
@@ -106,7 +106,7 @@ public class Opener : MonoBehaviour
 				otrzymanyitem.GetComponent<Image>().sprite = c360;
 				otrzymanyitem2.GetComponent<Image>().sprite = c360;
 				PlayerPrefs.SetInt("c360ilosc", money.c360ilosc);
-				c360ilosctxt.text = string.Concat("ilość:", money.c360ilosc);
+				c360ilosctxt.text = "ilość:" + money.c360ilosc;
 			}
 			if (skrzynia1item > 900 && skrzynia1item <= 1000)
 			{
@@ -114,7 +114,7 @@ public class Opener : MonoBehaviour
 				otrzymanyitem.GetComponent<Image>().sprite = przyczepa;
 				otrzymanyitem2.GetComponent<Image>().sprite = przyczepa;
 				PlayerPrefs.SetInt("przyczepailosc", money.przyczepailosc);
-				przyczepailosctxt.text = string.Concat("ilość:", money.przyczepailosc);
+				przyczepailosctxt.text = "ilość:" + money.przyczepailosc;
 			}
 			item1.enabled = true;
 			otworz.enabled = false;
@@ -140,7 +140,7 @@ public class Opener : MonoBehaviour
 				otrzymanyajtem.GetComponent<Image>().sprite = siewnik;
 				otrzymanyajtem2.GetComponent<Image>().sprite = siewnik;
 				PlayerPrefs.SetInt("siewnikilosc", money.siewnikilosc);
-				siewnikilosc.text = string.Concat("ilość:", money.siewnikilosc);
+				siewnikilosc.text = "ilość:" + money.siewnikilosc;
 			}
 			if (skrzynia2item > 500 && skrzynia2item <= 800)
 			{
@@ -148,7 +148,7 @@ public class Opener : MonoBehaviour
 				otrzymanyajtem.GetComponent<Image>().sprite = c385;
 				otrzymanyajtem2.GetComponent<Image>().sprite = c385;
 				PlayerPrefs.SetInt("c385ilosc", money.c385ilosc);
-				c385ilosctxt.text = string.Concat("ilość:", money.c385ilosc);
+				c385ilosctxt.text = "ilość:" + money.c385ilosc;
 			}
 			if (skrzynia2item > 800 && skrzynia2item <= 900)
 			{
@@ -156,7 +156,7 @@ public class Opener : MonoBehaviour
 				otrzymanyajtem.GetComponent<Image>().sprite = opryskiwacz;
 				otrzymanyajtem2.GetComponent<Image>().sprite = opryskiwacz;
 				PlayerPrefs.SetInt("opryskiwaczilosc", money.opryskiwaczilosc);
-				opryskiwaczilosc.text = string.Concat("ilość:", money.opryskiwaczilosc);
+				opryskiwaczilosc.text = "ilość:" + money.opryskiwaczilosc;
 			}
 			if (skrzynia2item > 900 && skrzynia2item <= 1000)
 			{
@@ -164,7 +164,7 @@ public class Opener : MonoBehaviour
 				otrzymanyajtem.GetComponent<Image>().sprite = belarka;
 				otrzymanyajtem2.GetComponent<Image>().sprite = belarka;
 				PlayerPrefs.SetInt("belarkailosc", money.belarkailosc);
-				belarkailosc.text = string.Concat("ilość:", money.belarkailosc);
+				belarkailosc.text = "ilość:" + money.belarkailosc;
 			}
 			item2.enabled = true;
 			otworz2.enabled = false;
