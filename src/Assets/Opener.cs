@@ -1,4 +1,3 @@
-using System;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -83,7 +82,7 @@ public class Opener : MonoBehaviour
 		{
 			money.hajs -= 10000f;
 			PlayerPrefs.SetFloat("hajs", money.hajs);
-			skrzynia1item = UnityEngine.Random.Range(1, 1000);
+			skrzynia1item = Random.Range(1, 1000);
 			if (skrzynia1item <= 500)
 			{
 				money.bronyilosc++;
@@ -133,7 +132,7 @@ public class Opener : MonoBehaviour
 		{
 			money.hajs -= 50000f;
 			PlayerPrefs.SetFloat("hajs", money.hajs);
-			skrzynia2item = UnityEngine.Random.Range(1, 1000);
+			skrzynia2item = Random.Range(1, 1000);
 			if (skrzynia2item <= 500)
 			{
 				money.siewnikilosc++;
